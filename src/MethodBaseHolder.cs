@@ -1,0 +1,61 @@
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+internal sealed class MethodBaseHolder : TypeBase
+{
+	private MethodBase method;
+
+	public MethodBase GetMethod()
+	{
+		return this.method;
+	}
+
+	public void SetMethod(MethodBase ob)
+	{
+		this.method = ob;
+	}
+
+	public IntPtr GetFunctionPointer()
+	{
+		return this.GetMethod().MethodHandle.GetFunctionPointer();
+	}
+
+	[SpecialName]
+	public override object GetBoxedValue()
+	{
+		return this.GetMethod();
+	}
+
+	[SpecialName]
+	public override void Assign(object a)
+	{
+		this.SetMethod((MethodBase)a);
+	}
+
+	[SpecialName]
+	public override ValueKind Kind()
+	{
+		return ValueKind.ILC_21;
+	}
+
+	public override TypeBase Assign(TypeBase source)
+	{
+		this.ff(source.ff());
+		ValueKind kind = source.Kind();
+		if (kind != ValueKind.ILC_21)
+		{
+			throw new ArgumentOutOfRangeException();
+		}
+		this.SetMethod(((MethodBaseHolder)(object)source).GetMethod());
+		return this;
+	}
+
+	public override TypeBase Clone()
+	{
+		MethodBaseHolder copy = new MethodBaseHolder();
+		copy.SetMethod(this.method);
+		copy.ff(this.ff());
+		return copy;
+	}
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Runtime.CompilerServices;
+
+internal sealed class ObjectHolder : NullValueBase
+{
+	private TypeBase heldValue;
+
+	public TypeBase GetHeldValue()
+	{
+		return this.heldValue;
+	}
+
+	public void SetHeldValue(TypeBase a)
+	{
+		this.heldValue = a;
+	}
+
+	[SpecialName]
+	public override ValueKind IsReadOnly()
+	{
+		return ValueKind.ILC_17;
+	}
+
+	public override TypeBase Assign(TypeBase source)
+	{
+		this.ff(source.ff());
+		ValueKind kind = source.IsReadOnly();
+		if (kind != ValueKind.ILC_17)
+		{
+			throw new ArgumentOutOfRangeException();
+		}
+		this.SetHeldValue(((ObjectHolder)(object)source).GetHeldValue());
+		return this;
+	}
+
+	public override TypeBase Clone()
+	{
+		ObjectHolder copy = new ObjectHolder();
+		copy.SetHeldValue(this.GetHeldValue());
+		copy.ff(this.ff());
+		return copy;
+	}
+}
