@@ -41,7 +41,7 @@ internal sealed class MethodBaseHolder : TypeBase
 
 	public override TypeBase Assign(TypeBase source)
 	{
-		this.ff(source.ff());
+		this.CheckResult(source.CheckResult());
 		ValueKind kind = source.Kind();
 		if (kind != ValueKind.ILC_21)
 		{
@@ -55,7 +55,7 @@ internal sealed class MethodBaseHolder : TypeBase
 	{
 		MethodBaseHolder copy = new MethodBaseHolder();
 		copy.SetMethod(this.method);
-		copy.ff(this.ff());
+		copy.CheckResult(this.CheckResult());
 		return copy;
 	}
 }

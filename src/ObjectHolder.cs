@@ -16,15 +16,15 @@ internal sealed class ObjectHolder : NullValueBase
 	}
 
 	[SpecialName]
-	public override ValueKind IsReadOnly()
+	public override ValueKind Kind()
 	{
 		return ValueKind.ILC_17;
 	}
 
 	public override TypeBase Assign(TypeBase source)
 	{
-		this.ff(source.ff());
-		ValueKind kind = source.IsReadOnly();
+		this.CheckResult(source.CheckResult());
+		ValueKind kind = source.Kind();
 		if (kind != ValueKind.ILC_17)
 		{
 			throw new ArgumentOutOfRangeException();
@@ -37,7 +37,7 @@ internal sealed class ObjectHolder : NullValueBase
 	{
 		ObjectHolder copy = new ObjectHolder();
 		copy.SetHeldValue(this.GetHeldValue());
-		copy.ff(this.ff());
+		copy.CheckResult(this.CheckResult());
 		return copy;
 	}
 }

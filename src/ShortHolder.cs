@@ -62,7 +62,7 @@ internal sealed class ShortHolder : TypeBase
 	{
 		ShortHolder copy = new ShortHolder();
 		copy.SetValue(this.value);
-		copy.ff(this.ff());
+		copy.CheckResult(this.CheckResult());
 		return copy;
 	}
 
@@ -74,13 +74,13 @@ internal sealed class ShortHolder : TypeBase
 
 	public override TypeBase Assign(TypeBase source)
 	{
-		this.ff(source.ff());
+		this.CheckResult(source.CheckResult());
 		switch (source.Kind())
 		{
 			case ValueKind.ILC_13:
 			{
 				BoolHolder boolHolder = (BoolHolder)(object)source;
-				this.SetValue((short)Convert.ToByte(boolHolder.ww()));
+				this.SetValue((short)Convert.ToByte(boolHolder.GetValue()));
 				break;
 			}
 			case ValueKind.ILC_2:
@@ -92,7 +92,7 @@ internal sealed class ShortHolder : TypeBase
 			case ValueKind.ILC_6:
 			{
 				LongValue longValue = (LongValue)(object)source;
-				this.SetValue((short)longValue.aau());
+				this.SetValue((short)longValue.GetValue());
 				break;
 			}
 			case ValueKind.ILC_3:
@@ -104,7 +104,7 @@ internal sealed class ShortHolder : TypeBase
 			case ValueKind.ILC_4:
 			{
 				FloatCarrier floatCarrier = (FloatCarrier)(object)source;
-				this.SetValue((short)floatCarrier.wy());
+				this.SetValue((short)floatCarrier.GetValue());
 				break;
 			}
 			case ValueKind.ILC_5:
@@ -116,19 +116,19 @@ internal sealed class ShortHolder : TypeBase
 			case ValueKind.ILC_22:
 			{
 				DoubleValue doubleValue = (DoubleValue)(object)source;
-				this.SetValue(Convert.ToInt16((object)doubleValue.aas()));
+				this.SetValue(Convert.ToInt16((object)doubleValue.GetValue()));
 				break;
 			}
 			case ValueKind.ILC_7:
 			{
 				UInt32Box uintBox = (UInt32Box)(object)source;
-				this.SetValue((short)uintBox.aif());
+				this.SetValue((short)uintBox.GetValue());
 				break;
 			}
 			case ValueKind.ILC_8:
 			{
 				Int64Box int64Box = (Int64Box)(object)source;
-				this.SetValue((short)int64Box.alz());
+				this.SetValue((short)int64Box.GetValue());
 				break;
 			}
 			case ValueKind.ILC_9:
@@ -140,25 +140,25 @@ internal sealed class ShortHolder : TypeBase
 			case ValueKind.ILC_0:
 			{
 				DoubleHolder doubleHolder = (DoubleHolder)(object)source;
-				this.SetValue((short)doubleHolder.aid());
+				this.SetValue((short)doubleHolder.GetValue());
 				break;
 			}
 			case ValueKind.ILC_1:
 			{
 				FloatHolder floatHolder = (FloatHolder)(object)source;
-				this.SetValue((short)floatHolder.alx());
+				this.SetValue((short)floatHolder.GetValue());
 				break;
 			}
 			case ValueKind.ILC_10:
 			{
 				IntPtrBox intPtrBox = (IntPtrBox)(object)source;
-				this.SetValue((short)(int)(IntPtr)intPtrBox.ya());
+				this.SetValue((short)(int)(IntPtr)intPtrBox.GetValue());
 				break;
 			}
 			case ValueKind.ILC_14:
 			{
 				BoolValue boolValue = (BoolValue)(object)source;
-				this.SetValue(Convert.ToInt16(boolValue.ams()));
+				this.SetValue(Convert.ToInt16(boolValue.GetValue()));
 				break;
 			}
 			default:

@@ -14,7 +14,7 @@ internal sealed partial class StackInterpreter
   private void ConvertToInt16(bool checkOverflow)
   {
     TypeBase value = PopValue();
-    ValueKind kind = value.GetKind();
+    ValueKind kind = value.Kind();
     short result;
     switch (kind)
     {
@@ -92,9 +92,9 @@ internal sealed partial class StackInterpreter
   /// </summary>
   private TypeBase ShiftLeft(TypeBase value, TypeBase count)
   {
-    if (value.GetKind() == ValueKind.Int32)
+    if (value.Kind() == ValueKind.Int32)
     {
-      if (count.GetKind() == ValueKind.Int32)
+      if (count.Kind() == ValueKind.Int32)
       {
         int number = ((FloatCarrier) value).GetValue();
         int shift = ((FloatCarrier) count).GetValue();
@@ -104,16 +104,16 @@ internal sealed partial class StackInterpreter
       }
       // An Enum count is converted to Int32 and the call re-enters itself. The next pass takes the
       // plain Int32 branch.
-      if (count.GetKind() == ValueKind.Enum)
+      if (count.Kind() == ValueKind.Enum)
       {
         FloatCarrier shift = new FloatCarrier();
         shift.SetValue(Convert.ToInt32(count.GetBoxedValue()));
         return ShiftLeft(value, (TypeBase) shift);
       }
     }
-    if (value.GetKind() == ValueKind.Int64)
+    if (value.Kind() == ValueKind.Int64)
     {
-      if (count.GetKind() == ValueKind.Int32)
+      if (count.Kind() == ValueKind.Int32)
       {
         long number = ((LongValue2) value).GetValue();
         int shift = ((FloatCarrier) count).GetValue();
@@ -121,7 +121,7 @@ internal sealed partial class StackInterpreter
         result.SetValue(number << shift);
         return result;
       }
-      if (count.GetKind() == ValueKind.Enum)
+      if (count.Kind() == ValueKind.Enum)
       {
         FloatCarrier shift = new FloatCarrier();
         shift.SetValue(Convert.ToInt32(count.GetBoxedValue()));
@@ -130,7 +130,7 @@ internal sealed partial class StackInterpreter
     }
     // An Enum value is widened by its underlying type: long and ulong enums become Int64, and all
     // others become Int32. The shift is then retried on that value.
-    if (value.GetKind() == ValueKind.Enum)
+    if (value.Kind() == ValueKind.Enum)
     {
       Type underlyingType = Enum.GetUnderlyingType(value.GetBoxedValue().GetType());
       if (underlyingType == typeof (long) || underlyingType == typeof (ulong))
@@ -293,7 +293,7 @@ internal sealed partial class StackInterpreter
   private void ConvertToByteChecked(TypeBase operand)
   {
     TypeBase value = PopValue();
-    ValueKind kind = value.GetKind();
+    ValueKind kind = value.Kind();
     byte result;
     switch (kind)
     {
@@ -319,7 +319,7 @@ internal sealed partial class StackInterpreter
 
   private void OnConvertToInt16(TypeBase operand)
   {
-    ConvertTopTo(typeof (short));
+    ConvertTop(typeof (short));
   }
 
   private void StoreInt8Element(TypeBase operand)
@@ -462,7 +462,7 @@ internal sealed partial class StackInterpreter
   private void ConvertToUInt64Checked(TypeBase operand)
   {
     TypeBase value = PopValue();
-    ValueKind kind = value.GetKind();
+    ValueKind kind = value.Kind();
     long result;
     switch (kind)
     {

@@ -1,0 +1,9 @@
+internal abstract class Provider
+{
+    public abstract Handler Create();
+}
+
+internal enum Handler
+{
+    Field
+}
