@@ -244,3 +244,15 @@ internal sealed class ChannelProfile : IComparable
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "Re)K!NK'![", args);
   }
 }
+
+internal sealed class ChannelRange
+{
+}
+
+internal sealed class LayoutMetrics
+{
+}
+
+internal sealed class ChannelOption
+{
+}

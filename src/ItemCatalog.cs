@@ -6,7 +6,7 @@ internal static class ItemCatalog
 
     static ItemCatalog()
     {
-        ResourceLoader.yr().biq(ResourceLoader.ys(), "'+Tt^NK'![", (object[])null);
+        ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "'+Tt^NK'![", (object[])null);
     }
 
     internal static List<ChannelProfile> GetCachedItems()
@@ -16,7 +16,7 @@ internal static class ItemCatalog
 
     private static ChannelProfile CreateProfile01()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "M$T'$NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "M$T'$NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateCustomProfile01(string first, string second, string third)
@@ -25,32 +25,32 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "@N(2dNK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "@N(2dNK'![", args);
     }
 
     private static ChannelProfile CreateProfile02()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "<sstJNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "<sstJNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile03()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "TaHa>NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "TaHa>NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile04()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "o*UG;NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "o*UG;NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile05()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), ">mcOONK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), ">mcOONK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile06()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "8Hk'6NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "8Hk'6NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateCustomProfile02(string first, string second, string third)
@@ -59,27 +59,27 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "jV3Z7NK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "jV3Z7NK'![", args);
     }
 
     private static ChannelProfile CreateProfile07()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "*s[acNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "*s[acNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile08()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "Ba9TXNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "Ba9TXNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile09()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "jp$d*NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "jp$d*NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile10()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "7KJI/NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "7KJI/NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateCustomProfile03(string first, string second, string third)
@@ -88,7 +88,7 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "QkkXANK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "QkkXANK'![", args);
     }
 
     private static ChannelProfile CreateCustomProfile04(string first, string second, string third)
@@ -97,22 +97,22 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), ">7lgTNK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), ">7lgTNK'![", args);
     }
 
     private static ChannelProfile CreateProfile11()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "dK>GhNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "dK>GhNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile12()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "3<P5$NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "3<P5$NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile13()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "KE@*nNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "KE@*nNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateCustomProfile05(string first, string second, string third)
@@ -121,7 +121,7 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "$58AZNK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "$58AZNK'![", args);
     }
 
     private static ChannelProfile CreateCustomProfile06(string first, string second, string third)
@@ -130,22 +130,22 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), ".4pL>NK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), ".4pL>NK'![", args);
     }
 
     private static ChannelProfile CreateProfile14()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "dfPJhNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "dfPJhNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile15()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "4p$\\(NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "4p$\\(NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile16()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "KcQ,5NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "KcQ,5NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateCustomProfile07(string first, string second, string third)
@@ -154,7 +154,7 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "^b:Y-NK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "^b:Y-NK'![", args);
     }
 
     private static ChannelProfile CreateCustomProfile08(string first, string second, string third)
@@ -163,32 +163,32 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "K.2b?NK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "K.2b?NK'![", args);
     }
 
     private static ChannelProfile CreateProfile17()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "<#gjXNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "<#gjXNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile18()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "UE>GUNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "UE>GUNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile19()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "%NgXjNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "%NgXjNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile20()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "<?I0\\NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "<?I0\\NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile21()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "TH9&QNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "TH9&QNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateCustomProfile09(string first, string second, string third)
@@ -197,17 +197,17 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "?RUkoNK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "?RUkoNK'![", args);
     }
 
     private static ChannelProfile CreateProfile22()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "%j$[jNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "%j$[jNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile23()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "q\\b?RNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "q\\b?RNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateCustomProfile10(string first, string second, string third)
@@ -216,7 +216,7 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "pF;,_NK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "pF;,_NK'![", args);
     }
 
     private static ChannelProfile CreateCustomProfile11(string first, string second, string third)
@@ -225,57 +225,57 @@ internal static class ItemCatalog
         args[0] = first;
         args[1] = second;
         args[2] = third;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "[j6onNK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "[j6onNK'![", args);
     }
 
     private static ChannelProfile CreateProfile24()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "()r3nNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "()r3nNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile25()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "I2e-+NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "I2e-+NK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile26()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "a;U\"uNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "a;U\"uNK'![", (object[])null);
     }
 
     private static ChannelProfile CreateProfile27()
     {
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "(E/6nNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "(E/6nNK'![", (object[])null);
     }
 
     public static string[] GetNameList()
     {
-        return (string[])ResourceLoader.yr().apn(ResourceLoader.ys(), "G:/?1NK'![", (object[])null);
+        return (string[])ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "G:/?1NK'![", (object[])null);
     }
 
     public static string GetName()
     {
-        return (string)ResourceLoader.yr().apn(ResourceLoader.ys(), "L*2G9NK'![", (object[])null);
+        return (string)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "L*2G9NK'![", (object[])null);
     }
 
     public static bool HasEntry(string key)
     {
         object[] args = new object[1];
         args[0] = key;
-        return (bool)ResourceLoader.yr().apn(ResourceLoader.ys(), "]d&JsNK'![", args);
+        return (bool)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "]d&JsNK'![", args);
     }
 
     public static ChannelProfile FindItem(string name)
     {
         object[] args = new object[1];
         args[0] = name;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "Rj*fPNK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "Rj*fPNK'![", args);
     }
 
     public static ChannelProfile FindItemByKey(string key)
     {
         object[] args = new object[1];
         args[0] = key;
-        return (ChannelProfile)ResourceLoader.yr().apn(ResourceLoader.ys(), "Ys\"&,NK'![", args);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "Ys\"&,NK'![", args);
     }
 }

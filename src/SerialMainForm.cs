@@ -43,7 +43,7 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 	{
 		object[] args = new object[1];
 		args[0] = this;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "0Y<:)NK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "0Y<:)NK'![", args);
 	}
 
 	private void Form_Load(object sender, global::System.EventArgs e)
@@ -52,7 +52,7 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 		args[0] = this;
 		args[1] = sender;
 		args[2] = e;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "pr&,PNK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "pr&,PNK'![", args);
 	}
 
 	private void Form_FormClosing(object sender, global::System.EventArgs e)
@@ -61,7 +61,7 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 		args[0] = this;
 		args[1] = sender;
 		args[2] = e;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "UW8=SNK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "UW8=SNK'![", args);
 	}
 
 	protected override bool ProcessCmdKey(ref global::System.Windows.Forms.Message msg, global::System.Windows.Forms.Keys keyData)
@@ -70,11 +70,11 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 		args[0] = this;
 		args[1] = msg;
 		args[2] = keyData;
-		StackInterpreter interpreter = ResourceLoader.yr();
-		Stream stream = ResourceLoader.ys();
+		StackInterpreter interpreter = ResourceLoader.GetInterpreter();
+		Stream stream = ResourceLoader.GetCodeStream();
 		try
 		{
-			return (bool)interpreter.apn(stream, "0#ER.NK'![", args);
+			return (bool)interpreter.Run(stream, "0#ER.NK'![", args);
 		}
 		finally
 		{
@@ -88,7 +88,7 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 		args[0] = this;
 		args[1] = sender;
 		args[2] = e;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "m`19INK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "m`19INK'![", args);
 	}
 
 	private void Button2_Click(object sender, global::System.EventArgs e)
@@ -97,7 +97,7 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 		args[0] = this;
 		args[1] = sender;
 		args[2] = e;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "*QF&!NK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "*QF&!NK'![", args);
 	}
 
 	private void Control_Click(object sender, global::System.EventArgs e)
@@ -106,14 +106,14 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 		args[0] = this;
 		args[1] = sender;
 		args[2] = e;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "[(qW]NK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "[(qW]NK'![", args);
 	}
 
 	private bool IsReady()
 	{
 		object[] args = new object[1];
 		args[0] = this;
-		return (bool)ResourceLoader.yr().apn(ResourceLoader.ys(), "]&&C,NK'![", args);
+		return (bool)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "]&&C,NK'![", args);
 	}
 
 	private SerialMainForm.ConnectionInfo ReadConnectionInfo(global::BFDX.IO.Ports.Protocol_v1.ProSerialPort port, string name)
@@ -122,7 +122,7 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 		args[0] = this;
 		args[1] = port;
 		args[2] = name;
-		return (SerialMainForm.ConnectionInfo)ResourceLoader.yr().apn(ResourceLoader.ys(), "l.V)WNK'![", args);
+		return (SerialMainForm.ConnectionInfo)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "l.V)WNK'![", args);
 	}
 
 	protected override void Dispose(bool disposing)
@@ -130,25 +130,25 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 		object[] args = new object[2];
 		args[0] = this;
 		args[1] = disposing;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "^=8+&NK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "^=8+&NK'![", args);
 	}
 
 	private void ClearDisplay()
 	{
 		object[] args = new object[1];
 		args[0] = this;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "S@\"69NK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "S@\"69NK'![", args);
 	}
 
 	private static void LoadTitle(ref string text)
 	{
 		object[] args = new object[1];
 		args[0] = text;
-		StackInterpreter interpreter = ResourceLoader.yr();
-		Stream stream = ResourceLoader.ys();
+		StackInterpreter interpreter = ResourceLoader.GetInterpreter();
+		Stream stream = ResourceLoader.GetCodeStream();
 		try
 		{
-			interpreter.biq(stream, "", args);
+			interpreter.Execute(stream, "", args);
 		}
 		finally
 		{
@@ -160,6 +160,10 @@ public sealed partial class SerialMainForm : global::System.Windows.Forms.Form
 	{
 		object[] args = new object[1];
 		args[0] = this;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "UUuJGNK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "UUuJGNK'![", args);
+	}
+
+	private sealed class ConnectionInfo
+	{
 	}
 }

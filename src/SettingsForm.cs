@@ -53,6 +53,19 @@ public sealed partial class SettingsForm : Form
     }
 
     /// <summary>
+    /// Ends the dialog with DialogResult.OK, so whoever opened it reads the chosen values.
+    /// </summary>
+    private void ApplyChanges()
+    {
+        DialogResult = DialogResult.OK;
+    }
+
+    private void button1_Click(object sender, EventArgs e)
+    {
+        ApplyChanges();
+    }
+
+    /// <summary>
     /// Disposes the designer-created components only on an explicit Dispose, not on finalization.
     /// </summary>
     protected override void Dispose(bool disposing)
@@ -63,4 +76,8 @@ public sealed partial class SettingsForm : Form
         }
         base.Dispose(disposing);
     }
+}
+
+internal sealed class NamedEntry
+{
 }

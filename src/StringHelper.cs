@@ -4,62 +4,62 @@ public static class StringHelper
 
 	static StringHelper()
 	{
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "U4SDdNK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "U4SDdNK'![", (object[])null);
 	}
 
 	public static void Initialize()
 	{
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "p4A<cNK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "p4A<cNK'![", (object[])null);
 	}
 
 	private static void PrepareState()
 	{
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "nsk`$NK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "nsk`$NK'![", (object[])null);
 	}
 
 	private static void RefreshState()
 	{
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "4.hOoNK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "4.hOoNK'![", (object[])null);
 	}
 
 	private static void ReleaseState()
 	{
-		ResourceLoader.yr().biq(ResourceLoader.ys(), "5ELndNK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "5ELndNK'![", (object[])null);
 	}
 
 	public static string GetText(string text)
 	{
 		object[] args = new object[1];
 		args[0] = text;
-		return (string)ResourceLoader.yr().apn(ResourceLoader.ys(), "[\\f(GNK'![", args);
+		return (string)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "[\\f(GNK'![", args);
 	}
 
 	public static bool IsEmpty(string str)
 	{
 		object[] args = new object[1];
 		args[0] = str;
-		return (bool)ResourceLoader.yr().apn(ResourceLoader.ys(), "c+T-uNK'![", args);
+		return (bool)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "c+T-uNK'![", args);
 	}
 
 	public static bool IsValid(string strKm)
 	{
 		object[] args = new object[1];
 		args[0] = strKm;
-		return (bool)ResourceLoader.yr().apn(ResourceLoader.ys(), "CV>ahNK'![", args);
+		return (bool)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "CV>ahNK'![", args);
 	}
 
 	public static bool IsSet(string strPid)
 	{
 		object[] args = new object[1];
 		args[0] = strPid;
-		return (bool)ResourceLoader.yr().apn(ResourceLoader.ys(), "WkXRTNK'![", args);
+		return (bool)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "WkXRTNK'![", args);
 	}
 
 	public static void WriteLine(string text)
 	{
 		object[] args = new object[1];
 		args[0] = text;
-		ResourceLoader.yr().biq(ResourceLoader.ys(), ".DCh'NK'![", args);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), ".DCh'NK'![", args);
 	}
 
 	public static byte[] GetBytes(string text, bool flag)
@@ -67,7 +67,7 @@ public static class StringHelper
 		object[] args = new object[2];
 		args[0] = text;
 		args[1] = flag;
-		return (byte[])ResourceLoader.yr().apn(ResourceLoader.ys(), "J\\-r'NK'![", args);
+		return (byte[])ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "J\\-r'NK'![", args);
 	}
 
 	public static string FormatRecord(int length, byte[] data, bool withoutTime)
@@ -76,6 +76,6 @@ public static class StringHelper
 		args[0] = length;
 		args[1] = data;
 		args[2] = withoutTime;
-		return (string)ResourceLoader.yr().apn(ResourceLoader.ys(), "Z+#aSNK'![", args);
+		return (string)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "Z+#aSNK'![", args);
 	}
 }
