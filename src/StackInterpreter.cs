@@ -72,8 +72,8 @@ internal sealed partial class StackInterpreter
     OffsetStream offsetStream = new OffsetStream(stream, baseOffset);
     aoi = new BinaryReader((Stream) offsetStream);
     // The base stream is shared, so the seek and all the reads that follow it must happen under
-    // one lock. Otherwise another thread could move the position between the seek and a read.
-    lock (aoi.BaseStream)
+    // one lock on it. Otherwise another thread could move the position between the seek and a read.
+    lock (stream)
     {
       if (entryName != null)
         offset = ResolveOffset(entryName);
@@ -420,7 +420,7 @@ internal sealed partial class StackInterpreter
         wrapType = argument != null ? argument.GetType() : parameterType;
       // Throws only when the argument fits neither the parameter type nor, for a by-ref parameter,
       // its element type.
-      if (argument != null && !parameterType.IsAssignableFrom(wrapType) && parameterType.IsByRef && !parameterType.GetElementType().IsAssignableFrom(wrapType))
+      if (argument != null && !parameterType.IsAssignableFrom(wrapType) && (!parameterType.IsByRef || !parameterType.GetElementType().IsAssignableFrom(wrapType)))
         throw new ArgumentException(string.Format(ConstantTable.GetString(-64717419), (object) wrapType, (object) parameterType));
       result[index] = TypeWrapperFactory.CreateWrapper(argument, wrapType);
     }
