@@ -9,15 +9,15 @@ using System.IO;
 /// </summary>
 internal sealed partial class StackInterpreter
 {
-  private Stream anz;
-  private BinaryReader aoi;
-  private MethodHeader aoa;
-  private CodeSection[] aos;
-  private byte[] aoz;
-  private CodeReader aom;
-  private List<TypeBase> aon;
-  private long aoj;
-  private Dictionary<int, HandlerEntry> apd;
+  private Stream codeStream;
+  private BinaryReader reader;
+  private MethodHeader header;
+  private CodeSection[] sections;
+  private byte[] code;
+  private CodeReader codeReader;
+  private List<TypeBase> pendingValues;
+  private long nextOffset;
+  private Dictionary<int, HandlerEntry> handlers;
   private readonly Stack<TypeBase> values = new Stack<TypeBase>();
 
   public void Execute(Stream stream, string key, object[] args)

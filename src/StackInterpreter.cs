@@ -54,7 +54,7 @@ internal sealed partial class StackInterpreter
   public object RunWithArguments(Stream stream, string entryName, object[] arguments, Type[] parameterTypes, Type[] typeArguments, object[] extra)
   {
     // The stream is kept in a field before Load, so later reads during Run use the same source.
-    anz = stream;
+    codeStream = stream;
     Load(entryName, stream);
 
     return Run(arguments, parameterTypes, typeArguments, extra);
@@ -70,19 +70,19 @@ internal sealed partial class StackInterpreter
   {
     int baseOffset = GetBaseOffset();
     OffsetStream offsetStream = new OffsetStream(stream, baseOffset);
-    aoi = new BinaryReader((Stream) offsetStream);
+    reader = new BinaryReader((Stream) offsetStream);
     // The base stream is shared, so the seek and all the reads that follow it must happen under
     // one lock on it. Otherwise another thread could move the position between the seek and a read.
     lock (stream)
     {
       if (entryName != null)
         offset = ResolveOffset(entryName);
-      aoi.BaseStream.Seek(offset, SeekOrigin.Begin);
-      ReadSignature(aoi);
-      aoa = ReadHeader(aoi);
-      aos = ReadSections(aoi);
+      reader.BaseStream.Seek(offset, SeekOrigin.Begin);
+      ReadSignature(reader);
+      header = ReadHeader(reader);
+      sections = ReadSections(reader);
       InitializeTables();
-      aoz = ReadCode(aoi);
+      code = ReadCode(reader);
     }
   }
 
@@ -194,12 +194,12 @@ internal sealed partial class StackInterpreter
   /// </summary>
   private void Step()
   {
-    int opcode = aom.ReadOpcode();
+    int opcode = codeReader.ReadOpcode();
     HandlerEntry entry;
-    if (!apd.TryGetValue(opcode, out entry))
+    if (!handlers.TryGetValue(opcode, out entry))
       throw new InvalidOperationException(ConstantTable.GetString(-64720268));
-    entry.Handler(ReadOperand(aom, entry.Source.GetOperandKind()));
-    aoj = aom.GetLocation().GetOffset();
+    entry.Handler(ReadOperand(codeReader, entry.Source.GetOperandKind()));
+    nextOffset = codeReader.GetLocation().GetOffset();
   }
 
   private void StoreField(TypeBase operand)
@@ -274,7 +274,7 @@ internal sealed partial class StackInterpreter
     System.Reflection.MethodBase method = ResolveMethod(token.GetValue());
     // Pending values are pushed ahead of the call, so the invoked method consumes them as its
     // arguments.
-    foreach (TypeBase pending in aon)
+    foreach (TypeBase pending in pendingValues)
       PushValue(pending);
     InvokeMethod(method, false);
   }
@@ -405,7 +405,7 @@ internal sealed partial class StackInterpreter
   /// </summary>
   private TypeBase[] WrapArguments(object[] arguments)
   {
-    ParameterInfo[] parameters = aoa.GetParameters();
+    ParameterInfo[] parameters = header.GetParameters();
     int count = parameters.Length;
     TypeBase[] result = new TypeBase[count];
     for (int index = 0; index < count; ++index)
@@ -424,9 +424,9 @@ internal sealed partial class StackInterpreter
         throw new ArgumentException(string.Format(ConstantTable.GetString(-64717419), (object) wrapType, (object) parameterType));
       result[index] = TypeWrapperFactory.CreateWrapper(argument, wrapType);
     }
-    if (!aoa.IsStatic())
+    if (!header.IsStatic())
     {
-      Type declaringType = ResolveType(aoa.GetDeclaringTypeToken());
+      Type declaringType = ResolveType(header.GetDeclaringTypeToken());
       // For an instance method on a value type, element 0 goes into a holder so that changes to
       // the receiver stay visible.
       if (declaringType.IsValueType)
