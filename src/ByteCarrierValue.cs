@@ -2,19 +2,19 @@ using System;
 
 internal sealed class ByteCarrierValue : TypeBase
 {
-    private byte _反馈值;
+    private byte _byteValue;
 
     /// <summary>
     /// Getter and setter share the name ByteValue and differ only by their parameter.
     /// </summary>
     public byte ByteValue()
     {
-        return this._反馈值;
+        return this._byteValue;
     }
 
     public void ByteValue(byte value)
     {
-        this._反馈值 = value;
+        this._byteValue = value;
     }
 
     /// <summary>
@@ -23,7 +23,7 @@ internal sealed class ByteCarrierValue : TypeBase
     public override TypeBase Clone()
     {
         ByteCarrierValue other = new ByteCarrierValue();
-        other.ByteValue(_反馈值);
+        other.ByteValue(_byteValue);
         other.CheckResult(CheckResult());
         return other;
     }
