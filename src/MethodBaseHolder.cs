@@ -36,14 +36,14 @@ internal sealed class MethodBaseHolder : TypeBase
 	[SpecialName]
 	public override ValueKind Kind()
 	{
-		return ValueKind.ILC_21;
+		return ValueKind.Method;
 	}
 
 	public override TypeBase Assign(TypeBase source)
 	{
 		this.CheckResult(source.CheckResult());
 		ValueKind kind = source.Kind();
-		if (kind != ValueKind.ILC_21)
+		if (kind != ValueKind.Method)
 		{
 			throw new ArgumentOutOfRangeException();
 		}

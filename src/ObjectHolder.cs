@@ -18,14 +18,14 @@ internal sealed class ObjectHolder : NullValueBase
 	[SpecialName]
 	public override ValueKind Kind()
 	{
-		return ValueKind.ILC_17;
+		return ValueKind.Reference;
 	}
 
 	public override TypeBase Assign(TypeBase source)
 	{
 		this.CheckResult(source.CheckResult());
 		ValueKind kind = source.Kind();
-		if (kind != ValueKind.ILC_17)
+		if (kind != ValueKind.Reference)
 		{
 			throw new ArgumentOutOfRangeException();
 		}

@@ -69,7 +69,7 @@ internal sealed class ShortHolder : TypeBase
 	[SpecialName]
 	public override ValueKind Kind()
 	{
-		return ValueKind.ILC_3;
+		return ValueKind.Int16;
 	}
 
 	public override TypeBase Assign(TypeBase source)
@@ -77,85 +77,85 @@ internal sealed class ShortHolder : TypeBase
 		this.CheckResult(source.CheckResult());
 		switch (source.Kind())
 		{
-			case ValueKind.ILC_13:
+			case ValueKind.Boolean:
 			{
 				BoolHolder boolHolder = (BoolHolder)(object)source;
 				this.SetValue((short)Convert.ToByte(boolHolder.GetValue()));
 				break;
 			}
-			case ValueKind.ILC_2:
+			case ValueKind.Byte:
 			{
 				ByteCarrierValue byteValue = (ByteCarrierValue)(object)source;
 				this.SetValue((short)byteValue.ByteValue());
 				break;
 			}
-			case ValueKind.ILC_6:
+			case ValueKind.Int32:
 			{
 				LongValue longValue = (LongValue)(object)source;
 				this.SetValue((short)longValue.GetValue());
 				break;
 			}
-			case ValueKind.ILC_3:
+			case ValueKind.Int16:
 			{
 				ShortHolder shortHolder = (ShortHolder)(object)source;
 				this.SetValue(shortHolder.GetValue());
 				break;
 			}
-			case ValueKind.ILC_4:
+			case ValueKind.UInt16:
 			{
 				FloatCarrier floatCarrier = (FloatCarrier)(object)source;
 				this.SetValue((short)floatCarrier.GetValue());
 				break;
 			}
-			case ValueKind.ILC_5:
+			case ValueKind.Int64:
 			{
 				LongValue2 longValue2 = (LongValue2)(object)source;
 				this.SetValue((short)longValue2.GetValue());
 				break;
 			}
-			case ValueKind.ILC_22:
+			case ValueKind.Decimal:
 			{
 				DoubleValue doubleValue = (DoubleValue)(object)source;
 				this.SetValue(Convert.ToInt16((object)doubleValue.GetValue()));
 				break;
 			}
-			case ValueKind.ILC_7:
+			case ValueKind.UInt32:
 			{
 				UInt32Box uintBox = (UInt32Box)(object)source;
 				this.SetValue((short)uintBox.GetValue());
 				break;
 			}
-			case ValueKind.ILC_8:
+			case ValueKind.SByte:
 			{
 				Int64Box int64Box = (Int64Box)(object)source;
 				this.SetValue((short)int64Box.GetValue());
 				break;
 			}
-			case ValueKind.ILC_9:
+			case ValueKind.UInt64:
 			{
 				UlongCarrier ulongCarrier = (UlongCarrier)(object)source;
 				this.SetValue((short)ulongCarrier.UnsignedValue());
 				break;
 			}
-			case ValueKind.ILC_0:
+			case ValueKind.Double:
 			{
 				DoubleHolder doubleHolder = (DoubleHolder)(object)source;
 				this.SetValue((short)doubleHolder.GetValue());
 				break;
 			}
-			case ValueKind.ILC_1:
+			case ValueKind.Single:
 			{
 				FloatHolder floatHolder = (FloatHolder)(object)source;
 				this.SetValue((short)floatHolder.GetValue());
 				break;
 			}
-			case ValueKind.ILC_10:
+			case ValueKind.IntPtr:
 			{
 				IntPtrBox intPtrBox = (IntPtrBox)(object)source;
 				this.SetValue((short)(int)(IntPtr)intPtrBox.GetValue());
 				break;
 			}
-			case ValueKind.ILC_14:
+			case ValueKind.Char:
 			{
 				BoolValue boolValue = (BoolValue)(object)source;
 				this.SetValue(Convert.ToInt16(boolValue.GetValue()));
