@@ -15,7 +15,7 @@ internal abstract class NullValueBase : TypeBase
         throw new InvalidOperationException();
     }
 
-    public override bool IsReadOnly()
+    public override bool IsReference()
     {
         return true;
     }

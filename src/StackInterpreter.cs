@@ -210,7 +210,7 @@ internal sealed partial class StackInterpreter
     TypeBase value = PopValue();
     TypeBase target = PopValue();
     object instance;
-    if (target.IsReadOnly())
+    if (target.IsReference())
       instance = Dereference(target).GetBoxedValue();
     else
       instance = target.GetBoxedValue();
@@ -220,7 +220,7 @@ internal sealed partial class StackInterpreter
     field.SetValue(instance, converted.GetBoxedValue());
     // A value-type instance reached through a reference is a boxed copy. It is written back
     // through the reference, otherwise the field change would be lost.
-    if (target.IsReadOnly() && instance != null && instance.GetType().IsValueType)
+    if (target.IsReference() && instance != null && instance.GetType().IsValueType)
       StoreThroughReference(target, TypeWrapperFactory.CreateWrapper(instance, (Type) null));
   }
 

@@ -18,7 +18,10 @@ internal abstract class TypeBase
 
     public abstract ValueKind Kind();
 
-    public virtual bool IsReadOnly()
+    /// <summary>
+    /// True for a holder that refers to another value's holder, which the interpreter dereferences.
+    /// </summary>
+    public virtual bool IsReference()
     {
         return false;
     }

@@ -67,7 +67,7 @@ public class ValueHolderTests
     public void NullValueBaseHasNoBoxedValue()
     {
         ObjectHolder holder = new ObjectHolder();
-        Assert.True(holder.IsReadOnly());
+        Assert.True(holder.IsReference());
         Assert.Throws<InvalidOperationException>(() => holder.GetBoxedValue());
         Assert.Throws<InvalidOperationException>(() => holder.Assign((object)1));
     }
