@@ -71,21 +71,21 @@ internal sealed class ByteCarrierValue : TypeBase
             case ValueKind.Boolean: ByteValue(Convert.ToByte(((BoolHolder)value).GetValue())); break;
             case ValueKind.Byte: ByteValue(((ByteCarrierValue)value).ByteValue()); break;
             case ValueKind.Int16: ByteValue((Byte)((ShortHolder)value).GetValue()); break;
-            case ValueKind.UInt16: ByteValue((Byte)((FloatCarrier)value).GetValue()); break;
-            case ValueKind.Int64: ByteValue((Byte)((LongValue2)value).GetValue()); break;
-            case ValueKind.Int32: ByteValue((Byte)((LongValue)value).GetValue()); break;
+            case ValueKind.UInt16: ByteValue((Byte)((IntHolder)value).GetValue()); break;
+            case ValueKind.Int64: ByteValue((Byte)((LongHolder)value).GetValue()); break;
+            case ValueKind.Int32: ByteValue((Byte)((IntValue)value).GetValue()); break;
             // Goes through Convert.ToByte instead of a cast, so an out-of-range value throws here
             // rather than being truncated.
-            case ValueKind.Decimal: ByteValue(Convert.ToByte((object)((DoubleValue)value).GetValue())); break;
+            case ValueKind.Decimal: ByteValue(Convert.ToByte((object)((EnumHolder)value).GetValue())); break;
             case ValueKind.Double: ByteValue((Byte)((DoubleHolder)value).GetValue()); break;
             case ValueKind.Single: ByteValue((Byte)((FloatHolder)value).GetValue()); break;
             // The pointer is narrowed to 32 bits first, then to a byte.
             case ValueKind.IntPtr: ByteValue((Byte)(Int32)(IntPtr)((IntPtrBox)value).GetValue()); break;
             case ValueKind.UIntPtr: ByteValue((Byte)(UInt32)(UIntPtr)((NativeUIntValue)value).GetValue()); break;
             case ValueKind.UInt32: ByteValue((Byte)((UInt32Box)value).GetValue()); break;
-            case ValueKind.SByte: ByteValue((Byte)((Int64Box)value).GetValue()); break;
+            case ValueKind.SByte: ByteValue((Byte)((SByteHolder)value).GetValue()); break;
             case ValueKind.UInt64: ByteValue((Byte)((UlongCarrier)value).UnsignedValue()); break;
-            case ValueKind.Char: ByteValue(Convert.ToByte(((BoolValue)value).GetValue())); break;
+            case ValueKind.Char: ByteValue(Convert.ToByte(((CharHolder)value).GetValue())); break;
             // Kinds with no case here, including any added to ValueKind later, are rejected.
             default: throw new ArgumentOutOfRangeException();
         }

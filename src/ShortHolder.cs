@@ -91,8 +91,8 @@ internal sealed class ShortHolder : TypeBase
 			}
 			case ValueKind.Int32:
 			{
-				LongValue longValue = (LongValue)(object)source;
-				this.SetValue((short)longValue.GetValue());
+				IntValue intValue = (IntValue)(object)source;
+				this.SetValue((short)intValue.GetValue());
 				break;
 			}
 			case ValueKind.Int16:
@@ -103,20 +103,20 @@ internal sealed class ShortHolder : TypeBase
 			}
 			case ValueKind.UInt16:
 			{
-				FloatCarrier floatCarrier = (FloatCarrier)(object)source;
-				this.SetValue((short)floatCarrier.GetValue());
+				IntHolder intHolder = (IntHolder)(object)source;
+				this.SetValue((short)intHolder.GetValue());
 				break;
 			}
 			case ValueKind.Int64:
 			{
-				LongValue2 longValue2 = (LongValue2)(object)source;
-				this.SetValue((short)longValue2.GetValue());
+				LongHolder longHolder = (LongHolder)(object)source;
+				this.SetValue((short)longHolder.GetValue());
 				break;
 			}
 			case ValueKind.Decimal:
 			{
-				DoubleValue doubleValue = (DoubleValue)(object)source;
-				this.SetValue(Convert.ToInt16((object)doubleValue.GetValue()));
+				EnumHolder enumHolder = (EnumHolder)(object)source;
+				this.SetValue(Convert.ToInt16((object)enumHolder.GetValue()));
 				break;
 			}
 			case ValueKind.UInt32:
@@ -127,8 +127,8 @@ internal sealed class ShortHolder : TypeBase
 			}
 			case ValueKind.SByte:
 			{
-				Int64Box int64Box = (Int64Box)(object)source;
-				this.SetValue((short)int64Box.GetValue());
+				SByteHolder sbyteHolder = (SByteHolder)(object)source;
+				this.SetValue((short)sbyteHolder.GetValue());
 				break;
 			}
 			case ValueKind.UInt64:
@@ -157,8 +157,8 @@ internal sealed class ShortHolder : TypeBase
 			}
 			case ValueKind.Char:
 			{
-				BoolValue boolValue = (BoolValue)(object)source;
-				this.SetValue(Convert.ToInt16(boolValue.GetValue()));
+				CharHolder charHolder = (CharHolder)(object)source;
+				this.SetValue(Convert.ToInt16(charHolder.GetValue()));
 				break;
 			}
 			default:

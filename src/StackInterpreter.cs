@@ -26,27 +26,27 @@ internal sealed partial class StackInterpreter
         break;
       case ValueKind.Int32:
         if (checkOverflow)
-          result = checked ((short) ((FloatCarrier) value).GetValue());
+          result = checked ((short) ((IntHolder) value).GetValue());
         else
-          result = (short) ((FloatCarrier) value).GetValue();
+          result = (short) ((IntHolder) value).GetValue();
         break;
       case ValueKind.Int64:
         if (checkOverflow)
-          result = checked ((short) ((LongValue2) value).GetValue());
+          result = checked ((short) ((LongHolder) value).GetValue());
         else
-          result = (short) ((LongValue2) value).GetValue();
+          result = (short) ((LongHolder) value).GetValue();
         break;
       case ValueKind.Enum:
         if (checkOverflow)
-          result = checked ((short) Convert.ToUInt64((object) ((DoubleValue) value).GetRawValue()));
+          result = checked ((short) Convert.ToUInt64((object) ((EnumHolder) value).GetRawValue()));
         else
-          result = (short) Convert.ToUInt64((object) ((DoubleValue) value).GetRawValue());
+          result = (short) Convert.ToUInt64((object) ((EnumHolder) value).GetRawValue());
         break;
       default:
         throw new InvalidOperationException();
     }
     // The value is sign-extended into an Int32 slot, so -1 stays -1 rather than becoming 65535.
-    FloatCarrier carrier = new FloatCarrier();
+    IntHolder carrier = new IntHolder();
     carrier.SetValue((int) result);
     PushValue(carrier);
   }
@@ -96,9 +96,9 @@ internal sealed partial class StackInterpreter
     {
       if (count.Kind() == ValueKind.Int32)
       {
-        int number = ((FloatCarrier) value).GetValue();
-        int shift = ((FloatCarrier) count).GetValue();
-        FloatCarrier result = new FloatCarrier();
+        int number = ((IntHolder) value).GetValue();
+        int shift = ((IntHolder) count).GetValue();
+        IntHolder result = new IntHolder();
         result.SetValue(number << shift);
         return result;
       }
@@ -106,7 +106,7 @@ internal sealed partial class StackInterpreter
       // plain Int32 branch.
       if (count.Kind() == ValueKind.Enum)
       {
-        FloatCarrier shift = new FloatCarrier();
+        IntHolder shift = new IntHolder();
         shift.SetValue(Convert.ToInt32(count.GetBoxedValue()));
         return ShiftLeft(value, (TypeBase) shift);
       }
@@ -115,15 +115,15 @@ internal sealed partial class StackInterpreter
     {
       if (count.Kind() == ValueKind.Int32)
       {
-        long number = ((LongValue2) value).GetValue();
-        int shift = ((FloatCarrier) count).GetValue();
-        LongValue2 result = new LongValue2();
+        long number = ((LongHolder) value).GetValue();
+        int shift = ((IntHolder) count).GetValue();
+        LongHolder result = new LongHolder();
         result.SetValue(number << shift);
         return result;
       }
       if (count.Kind() == ValueKind.Enum)
       {
-        FloatCarrier shift = new FloatCarrier();
+        IntHolder shift = new IntHolder();
         shift.SetValue(Convert.ToInt32(count.GetBoxedValue()));
         return ShiftLeft(value, (TypeBase) shift);
       }
@@ -135,11 +135,11 @@ internal sealed partial class StackInterpreter
       Type underlyingType = Enum.GetUnderlyingType(value.GetBoxedValue().GetType());
       if (underlyingType == typeof (long) || underlyingType == typeof (ulong))
       {
-        LongValue2 wide = new LongValue2();
+        LongHolder wide = new LongHolder();
         wide.SetValue(Convert.ToInt64(value.GetBoxedValue()));
         return ShiftLeft((TypeBase) wide, count);
       }
-      FloatCarrier narrow = new FloatCarrier();
+      IntHolder narrow = new IntHolder();
       narrow.SetValue(Convert.ToInt32(value.GetBoxedValue()));
       return ShiftLeft((TypeBase) narrow, count);
     }
@@ -204,7 +204,7 @@ internal sealed partial class StackInterpreter
 
   private void StoreField(TypeBase operand)
   {
-    int token = ((FloatCarrier) operand).GetValue();
+    int token = ((IntHolder) operand).GetValue();
     System.Reflection.FieldInfo field = ResolveField(token);
     // The value is on top of the stack, above the target object, so it is popped first.
     TypeBase value = PopValue();
@@ -233,7 +233,7 @@ internal sealed partial class StackInterpreter
 
   private void PushFour(TypeBase operand)
   {
-    FloatCarrier value = new FloatCarrier();
+    IntHolder value = new IntHolder();
     value.SetValue(4);
     PushValue(value);
   }
@@ -270,7 +270,7 @@ internal sealed partial class StackInterpreter
 
   private void InvokeWithPendingArguments(TypeBase operand)
   {
-    FloatCarrier token = (FloatCarrier) operand;
+    IntHolder token = (IntHolder) operand;
     System.Reflection.MethodBase method = ResolveMethod(token.GetValue());
     // Pending values are pushed ahead of the call, so the invoked method consumes them as its
     // arguments.
@@ -281,7 +281,7 @@ internal sealed partial class StackInterpreter
 
   private void InvokeResolvedMethod(TypeBase operand)
   {
-    FloatCarrier token = (FloatCarrier) operand;
+    IntHolder token = (IntHolder) operand;
     System.Reflection.MethodBase method = ResolveMethod(token.GetValue());
     InvokeMethod(method, false);
   }
@@ -301,18 +301,18 @@ internal sealed partial class StackInterpreter
         result = checked ((byte) ((DoubleHolder) value).GetValue());
         break;
       case ValueKind.Int32:
-        result = checked ((byte) (uint) ((FloatCarrier) value).GetValue());
+        result = checked ((byte) (uint) ((IntHolder) value).GetValue());
         break;
       case ValueKind.Int64:
-        result = checked ((byte) (ulong) ((LongValue2) value).GetValue());
+        result = checked ((byte) (ulong) ((LongHolder) value).GetValue());
         break;
       case ValueKind.Enum:
-        result = checked ((byte) Convert.ToUInt64((object) ((DoubleValue) value).GetRawValue()));
+        result = checked ((byte) Convert.ToUInt64((object) ((EnumHolder) value).GetRawValue()));
         break;
       default:
         throw new InvalidOperationException();
     }
-    FloatCarrier carrier = new FloatCarrier();
+    IntHolder carrier = new IntHolder();
     carrier.SetValue((int) result);
     PushValue(carrier);
   }
@@ -368,32 +368,32 @@ internal sealed partial class StackInterpreter
   {
     if (!isUnsigned)
     {
-      long first = ((LongValue2) left).GetValue();
-      long second = ((LongValue2) right).GetValue();
+      long first = ((LongHolder) left).GetValue();
+      long second = ((LongHolder) right).GetValue();
       long sum;
       if (checkOverflow)
         sum = checked (first + second);
       else
         sum = first + second;
-      LongValue2 result = new LongValue2();
+      LongHolder result = new LongHolder();
       result.SetValue(sum);
       return result;
     }
-    ulong unsignedFirst = (ulong) ((LongValue2) left).GetValue();
-    ulong unsignedSecond = (ulong) ((LongValue2) right).GetValue();
+    ulong unsignedFirst = (ulong) ((LongHolder) left).GetValue();
+    ulong unsignedSecond = (ulong) ((LongHolder) right).GetValue();
     ulong unsignedSum;
     if (checkOverflow)
       unsignedSum = checked (unsignedFirst + unsignedSecond);
     else
       unsignedSum = unsignedFirst + unsignedSecond;
-    LongValue2 unsignedResult = new LongValue2();
+    LongHolder unsignedResult = new LongHolder();
     unsignedResult.SetValue((long) unsignedSum);
     return unsignedResult;
   }
 
   private void OnTypeOperation(TypeBase operand)
   {
-    int token = ((FloatCarrier) operand).GetValue();
+    int token = ((IntHolder) operand).GetValue();
     Type type = ResolveType(token);
     ProcessType(type);
   }
@@ -470,18 +470,18 @@ internal sealed partial class StackInterpreter
         result = checked ((long) ((DoubleHolder) value).GetValue());
         break;
       case ValueKind.Int32:
-        result = checked ((uint) ((FloatCarrier) value).GetValue());
+        result = checked ((uint) ((IntHolder) value).GetValue());
         break;
       case ValueKind.Int64:
-        result = checked ((long) (ulong) ((LongValue2) value).GetValue());
+        result = checked ((long) (ulong) ((LongHolder) value).GetValue());
         break;
       case ValueKind.Enum:
-        result = checked ((long) Convert.ToUInt64((object) ((DoubleValue) value).GetRawValue()));
+        result = checked ((long) Convert.ToUInt64((object) ((EnumHolder) value).GetRawValue()));
         break;
       default:
         throw new InvalidOperationException();
     }
-    LongValue2 carrier = new LongValue2();
+    LongHolder carrier = new LongHolder();
     carrier.SetValue(result);
     PushValue(carrier);
   }

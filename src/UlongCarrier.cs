@@ -54,16 +54,16 @@ internal sealed class UlongCarrier : TypeBase
             case ValueKind.Boolean: UnsignedValue((UInt64)Convert.ToByte(((BoolHolder)other).GetValue())); break;
             case ValueKind.Byte: UnsignedValue((UInt64)((ByteCarrierValue)other).ByteValue()); break;
             case ValueKind.Int16: UnsignedValue((UInt64)((ShortHolder)other).GetValue()); break;
-            case ValueKind.UInt16: UnsignedValue((UInt64)((FloatCarrier)other).GetValue()); break;
-            case ValueKind.Int32: UnsignedValue((UInt64)((LongValue)other).GetValue()); break;
+            case ValueKind.UInt16: UnsignedValue((UInt64)((IntHolder)other).GetValue()); break;
+            case ValueKind.Int32: UnsignedValue((UInt64)((IntValue)other).GetValue()); break;
             case ValueKind.UInt32: UnsignedValue((UInt64)((UInt32Box)other).GetValue()); break;
-            case ValueKind.SByte: UnsignedValue((UInt64)((Int64Box)other).GetValue()); break;
-            case ValueKind.Int64: UnsignedValue((UInt64)((LongValue2)other).GetValue()); break;
+            case ValueKind.SByte: UnsignedValue((UInt64)((SByteHolder)other).GetValue()); break;
+            case ValueKind.Int64: UnsignedValue((UInt64)((LongHolder)other).GetValue()); break;
             case ValueKind.UInt64: UnsignedValue(((UlongCarrier)other).UnsignedValue()); break;
             // Decimal goes through Convert.ToUInt64 instead of a cast, so out-of-range values
             // throw rather than wrap.
-            case ValueKind.Decimal: UnsignedValue(Convert.ToUInt64((object)((DoubleValue)other).GetValue())); break;
-            case ValueKind.Char: UnsignedValue(Convert.ToUInt64(((BoolValue)other).GetValue())); break;
+            case ValueKind.Decimal: UnsignedValue(Convert.ToUInt64((object)((EnumHolder)other).GetValue())); break;
+            case ValueKind.Char: UnsignedValue(Convert.ToUInt64(((CharHolder)other).GetValue())); break;
             // The pointer is widened to Int64 first, then cast to unsigned, so a negative pointer
             // wraps.
             case ValueKind.IntPtr: UnsignedValue((UInt64)(Int64)(IntPtr)((IntPtrBox)other).GetValue()); break;

@@ -1,24 +1,25 @@
 /// <summary>
 /// The holders that the interpreter and the other holders cast to, each with the kind and value
-/// type that its callers read. Where they disagree, StackInterpreter is followed: FloatCarrier
-/// holds an Int32 and DoubleValue a boxed enum.
+/// type that its callers read. Where they disagree, StackInterpreter is followed: IntHolder
+/// holds its Int32 values and EnumHolder a boxed enum. The other holders cast an Int32 kind to
+/// IntValue.
 /// </summary>
-internal sealed class FloatCarrier : ValueHolder<int>
+internal sealed class IntHolder : ValueHolder<int>
 {
     public override ValueKind Kind() { return ValueKind.Int32; }
 }
 
-internal sealed class LongValue : ValueHolder<int>
+internal sealed class IntValue : ValueHolder<int>
 {
     public override ValueKind Kind() { return ValueKind.Int32; }
 }
 
-internal sealed class LongValue2 : ValueHolder<long>
+internal sealed class LongHolder : ValueHolder<long>
 {
     public override ValueKind Kind() { return ValueKind.Int64; }
 }
 
-internal sealed class DoubleValue : ValueHolder<object>
+internal sealed class EnumHolder : ValueHolder<object>
 {
     public object GetRawValue() { return this.GetValue(); }
 
@@ -40,7 +41,7 @@ internal sealed class UInt32Box : ValueHolder<uint>
     public override ValueKind Kind() { return ValueKind.UInt32; }
 }
 
-internal sealed class Int64Box : ValueHolder<sbyte>
+internal sealed class SByteHolder : ValueHolder<sbyte>
 {
     public override ValueKind Kind() { return ValueKind.SByte; }
 }
@@ -55,7 +56,7 @@ internal sealed class NativeUIntValue : ValueHolder<System.UIntPtr>
     public override ValueKind Kind() { return ValueKind.UIntPtr; }
 }
 
-internal sealed class BoolValue : ValueHolder<char>
+internal sealed class CharHolder : ValueHolder<char>
 {
     public override ValueKind Kind() { return ValueKind.Char; }
 }
