@@ -76,12 +76,12 @@ internal sealed class ByteCarrierValue : TypeBase
             case ValueKind.Int32: ByteValue((Byte)((IntValue)value).GetValue()); break;
             // Goes through Convert.ToByte instead of a cast, so an out-of-range value throws here
             // rather than being truncated.
-            case ValueKind.Decimal: ByteValue(Convert.ToByte((object)((EnumHolder)value).GetValue())); break;
+            case ValueKind.Decimal: ByteValue(Convert.ToByte(((EnumHolder)value).GetValue())); break;
             case ValueKind.Double: ByteValue((Byte)((DoubleHolder)value).GetValue()); break;
             case ValueKind.Single: ByteValue((Byte)((FloatHolder)value).GetValue()); break;
             // The pointer is narrowed to 32 bits first, then to a byte.
-            case ValueKind.IntPtr: ByteValue((Byte)(Int32)(IntPtr)((IntPtrBox)value).GetValue()); break;
-            case ValueKind.UIntPtr: ByteValue((Byte)(UInt32)(UIntPtr)((NativeUIntValue)value).GetValue()); break;
+            case ValueKind.IntPtr: ByteValue((Byte)(Int32)((IntPtrBox)value).GetValue()); break;
+            case ValueKind.UIntPtr: ByteValue((Byte)(UInt32)((NativeUIntValue)value).GetValue()); break;
             case ValueKind.UInt32: ByteValue((Byte)((UInt32Box)value).GetValue()); break;
             case ValueKind.SByte: ByteValue((Byte)((SByteHolder)value).GetValue()); break;
             case ValueKind.UInt64: ByteValue((Byte)((UlongCarrier)value).UnsignedValue()); break;

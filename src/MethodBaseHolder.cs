@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 
 internal sealed class MethodBaseHolder : TypeBase
 {
@@ -11,9 +10,9 @@ internal sealed class MethodBaseHolder : TypeBase
 		return this.method;
 	}
 
-	public void SetMethod(MethodBase ob)
+	public void SetMethod(MethodBase method)
 	{
-		this.method = ob;
+		this.method = method;
 	}
 
 	public IntPtr GetFunctionPointer()
@@ -21,19 +20,16 @@ internal sealed class MethodBaseHolder : TypeBase
 		return this.GetMethod().MethodHandle.GetFunctionPointer();
 	}
 
-	[SpecialName]
 	public override object GetBoxedValue()
 	{
 		return this.GetMethod();
 	}
 
-	[SpecialName]
-	public override void Assign(object a)
+	public override void Assign(object value)
 	{
-		this.SetMethod((MethodBase)a);
+		this.SetMethod((MethodBase)value);
 	}
 
-	[SpecialName]
 	public override ValueKind Kind()
 	{
 		return ValueKind.Method;
@@ -47,7 +43,7 @@ internal sealed class MethodBaseHolder : TypeBase
 		{
 			throw new ArgumentOutOfRangeException();
 		}
-		this.SetMethod(((MethodBaseHolder)(object)source).GetMethod());
+		this.SetMethod(((MethodBaseHolder)source).GetMethod());
 		return this;
 	}
 

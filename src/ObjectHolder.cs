@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 internal sealed class ObjectHolder : NullValueBase
 {
@@ -10,12 +9,11 @@ internal sealed class ObjectHolder : NullValueBase
 		return this.heldValue;
 	}
 
-	public void SetHeldValue(TypeBase a)
+	public void SetHeldValue(TypeBase value)
 	{
-		this.heldValue = a;
+		this.heldValue = value;
 	}
 
-	[SpecialName]
 	public override ValueKind Kind()
 	{
 		return ValueKind.Reference;
@@ -29,7 +27,7 @@ internal sealed class ObjectHolder : NullValueBase
 		{
 			throw new ArgumentOutOfRangeException();
 		}
-		this.SetHeldValue(((ObjectHolder)(object)source).GetHeldValue());
+		this.SetHeldValue(((ObjectHolder)source).GetHeldValue());
 		return this;
 	}
 

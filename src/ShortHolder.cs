@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 internal sealed class ShortHolder : TypeBase
 {
@@ -10,51 +9,49 @@ internal sealed class ShortHolder : TypeBase
 		return this.value;
 	}
 
-	public void SetValue(short a)
+	public void SetValue(short value)
 	{
-		this.value = a;
+		this.value = value;
 	}
 
-	[SpecialName]
 	public override object GetBoxedValue()
 	{
 		return this.GetValue();
 	}
 
-	[SpecialName]
-	public override void Assign(object a)
+	public override void Assign(object value)
 	{
-		if (a is int)
+		if (value is int)
 		{
-			this.SetValue((short)((int)a));
+			this.SetValue((short)((int)value));
 		}
-		else if (a is long)
+		else if (value is long)
 		{
-			this.SetValue((short)((long)a));
+			this.SetValue((short)((long)value));
 		}
-		else if (a is ushort)
+		else if (value is ushort)
 		{
-			this.SetValue((short)((ushort)a));
+			this.SetValue((short)((ushort)value));
 		}
-		else if (a is uint)
+		else if (value is uint)
 		{
-			this.SetValue((short)((uint)a));
+			this.SetValue((short)((uint)value));
 		}
-		else if (a is ulong)
+		else if (value is ulong)
 		{
-			this.SetValue((short)((ulong)a));
+			this.SetValue((short)((ulong)value));
 		}
-		else if (a is float)
+		else if (value is float)
 		{
-			this.SetValue((short)((float)a));
+			this.SetValue((short)((float)value));
 		}
-		else if (a is double)
+		else if (value is double)
 		{
-			this.SetValue((short)((double)a));
+			this.SetValue((short)((double)value));
 		}
 		else
 		{
-			this.SetValue(Convert.ToInt16(a));
+			this.SetValue(Convert.ToInt16(value));
 		}
 	}
 
@@ -66,7 +63,6 @@ internal sealed class ShortHolder : TypeBase
 		return copy;
 	}
 
-	[SpecialName]
 	public override ValueKind Kind()
 	{
 		return ValueKind.Int16;
@@ -79,85 +75,85 @@ internal sealed class ShortHolder : TypeBase
 		{
 			case ValueKind.Boolean:
 			{
-				BoolHolder boolHolder = (BoolHolder)(object)source;
+				BoolHolder boolHolder = (BoolHolder)source;
 				this.SetValue((short)Convert.ToByte(boolHolder.GetValue()));
 				break;
 			}
 			case ValueKind.Byte:
 			{
-				ByteCarrierValue byteValue = (ByteCarrierValue)(object)source;
+				ByteCarrierValue byteValue = (ByteCarrierValue)source;
 				this.SetValue((short)byteValue.ByteValue());
 				break;
 			}
 			case ValueKind.Int32:
 			{
-				IntValue intValue = (IntValue)(object)source;
+				IntValue intValue = (IntValue)source;
 				this.SetValue((short)intValue.GetValue());
 				break;
 			}
 			case ValueKind.Int16:
 			{
-				ShortHolder shortHolder = (ShortHolder)(object)source;
+				ShortHolder shortHolder = (ShortHolder)source;
 				this.SetValue(shortHolder.GetValue());
 				break;
 			}
 			case ValueKind.UInt16:
 			{
-				IntHolder intHolder = (IntHolder)(object)source;
+				IntHolder intHolder = (IntHolder)source;
 				this.SetValue((short)intHolder.GetValue());
 				break;
 			}
 			case ValueKind.Int64:
 			{
-				LongHolder longHolder = (LongHolder)(object)source;
+				LongHolder longHolder = (LongHolder)source;
 				this.SetValue((short)longHolder.GetValue());
 				break;
 			}
 			case ValueKind.Decimal:
 			{
-				EnumHolder enumHolder = (EnumHolder)(object)source;
-				this.SetValue(Convert.ToInt16((object)enumHolder.GetValue()));
+				EnumHolder enumHolder = (EnumHolder)source;
+				this.SetValue(Convert.ToInt16(enumHolder.GetValue()));
 				break;
 			}
 			case ValueKind.UInt32:
 			{
-				UInt32Box uintBox = (UInt32Box)(object)source;
+				UInt32Box uintBox = (UInt32Box)source;
 				this.SetValue((short)uintBox.GetValue());
 				break;
 			}
 			case ValueKind.SByte:
 			{
-				SByteHolder sbyteHolder = (SByteHolder)(object)source;
+				SByteHolder sbyteHolder = (SByteHolder)source;
 				this.SetValue((short)sbyteHolder.GetValue());
 				break;
 			}
 			case ValueKind.UInt64:
 			{
-				UlongCarrier ulongCarrier = (UlongCarrier)(object)source;
+				UlongCarrier ulongCarrier = (UlongCarrier)source;
 				this.SetValue((short)ulongCarrier.UnsignedValue());
 				break;
 			}
 			case ValueKind.Double:
 			{
-				DoubleHolder doubleHolder = (DoubleHolder)(object)source;
+				DoubleHolder doubleHolder = (DoubleHolder)source;
 				this.SetValue((short)doubleHolder.GetValue());
 				break;
 			}
 			case ValueKind.Single:
 			{
-				FloatHolder floatHolder = (FloatHolder)(object)source;
+				FloatHolder floatHolder = (FloatHolder)source;
 				this.SetValue((short)floatHolder.GetValue());
 				break;
 			}
 			case ValueKind.IntPtr:
 			{
-				IntPtrBox intPtrBox = (IntPtrBox)(object)source;
-				this.SetValue((short)(int)(IntPtr)intPtrBox.GetValue());
+				IntPtrBox intPtrBox = (IntPtrBox)source;
+				this.SetValue((short)(int)intPtrBox.GetValue());
 				break;
 			}
 			case ValueKind.Char:
 			{
-				CharHolder charHolder = (CharHolder)(object)source;
+				CharHolder charHolder = (CharHolder)source;
 				this.SetValue(Convert.ToInt16(charHolder.GetValue()));
 				break;
 			}

@@ -62,12 +62,12 @@ internal sealed class UlongCarrier : TypeBase
             case ValueKind.UInt64: UnsignedValue(((UlongCarrier)other).UnsignedValue()); break;
             // Decimal goes through Convert.ToUInt64 instead of a cast, so out-of-range values
             // throw rather than wrap.
-            case ValueKind.Decimal: UnsignedValue(Convert.ToUInt64((object)((EnumHolder)other).GetValue())); break;
+            case ValueKind.Decimal: UnsignedValue(Convert.ToUInt64(((EnumHolder)other).GetValue())); break;
             case ValueKind.Char: UnsignedValue(Convert.ToUInt64(((CharHolder)other).GetValue())); break;
             // The pointer is widened to Int64 first, then cast to unsigned, so a negative pointer
             // wraps.
-            case ValueKind.IntPtr: UnsignedValue((UInt64)(Int64)(IntPtr)((IntPtrBox)other).GetValue()); break;
-            case ValueKind.UIntPtr: UnsignedValue((UInt64)(UIntPtr)((NativeUIntValue)other).GetValue()); break;
+            case ValueKind.IntPtr: UnsignedValue((UInt64)(Int64)((IntPtrBox)other).GetValue()); break;
+            case ValueKind.UIntPtr: UnsignedValue((UInt64)((NativeUIntValue)other).GetValue()); break;
             case ValueKind.Single: UnsignedValue((UInt64)((FloatHolder)other).GetValue()); break;
             case ValueKind.Double: UnsignedValue((UInt64)((DoubleHolder)other).GetValue()); break;
             default: throw new ArgumentOutOfRangeException();

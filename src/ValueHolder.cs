@@ -14,9 +14,9 @@ internal abstract class ValueHolder<T> : TypeBase
         return this.value;
     }
 
-    public void SetValue(T a)
+    public void SetValue(T value)
     {
-        this.value = a;
+        this.value = value;
     }
 
     public override object GetBoxedValue()
@@ -24,9 +24,9 @@ internal abstract class ValueHolder<T> : TypeBase
         return this.GetValue();
     }
 
-    public override void Assign(object a)
+    public override void Assign(object value)
     {
-        this.SetValue((T)Convert.ChangeType(a, typeof(T)));
+        this.SetValue((T)Convert.ChangeType(value, typeof(T)));
     }
 
     public override TypeBase Assign(TypeBase source)
