@@ -38,9 +38,9 @@ internal sealed partial class StackInterpreter
         break;
       case ValueKind.Enum:
         if (checkOverflow)
-          result = checked ((short) Convert.ToUInt64((object) ((EnumHolder) value).GetRawValue()));
+          result = checked ((short) Convert.ToUInt64(((EnumHolder) value).GetRawValue()));
         else
-          result = (short) Convert.ToUInt64((object) ((EnumHolder) value).GetRawValue());
+          result = (short) Convert.ToUInt64(((EnumHolder) value).GetRawValue());
         break;
       default:
         throw new InvalidOperationException();
@@ -70,7 +70,7 @@ internal sealed partial class StackInterpreter
   {
     int baseOffset = GetBaseOffset();
     OffsetStream offsetStream = new OffsetStream(stream, baseOffset);
-    reader = new BinaryReader((Stream) offsetStream);
+    reader = new BinaryReader(offsetStream);
     // The base stream is shared, so the seek and all the reads that follow it must happen under
     // one lock on it. Otherwise another thread could move the position between the seek and a read.
     lock (stream)
@@ -108,7 +108,7 @@ internal sealed partial class StackInterpreter
       {
         IntHolder shift = new IntHolder();
         shift.SetValue(Convert.ToInt32(count.GetBoxedValue()));
-        return ShiftLeft(value, (TypeBase) shift);
+        return ShiftLeft(value, shift);
       }
     }
     if (value.Kind() == ValueKind.Int64)
@@ -125,7 +125,7 @@ internal sealed partial class StackInterpreter
       {
         IntHolder shift = new IntHolder();
         shift.SetValue(Convert.ToInt32(count.GetBoxedValue()));
-        return ShiftLeft(value, (TypeBase) shift);
+        return ShiftLeft(value, shift);
       }
     }
     // An Enum value is widened by its underlying type: long and ulong enums become Int64, and all
@@ -137,11 +137,11 @@ internal sealed partial class StackInterpreter
       {
         LongHolder wide = new LongHolder();
         wide.SetValue(Convert.ToInt64(value.GetBoxedValue()));
-        return ShiftLeft((TypeBase) wide, count);
+        return ShiftLeft(wide, count);
       }
       IntHolder narrow = new IntHolder();
       narrow.SetValue(Convert.ToInt32(value.GetBoxedValue()));
-      return ShiftLeft((TypeBase) narrow, count);
+      return ShiftLeft(narrow, count);
     }
     throw new InvalidOperationException();
   }
@@ -221,7 +221,7 @@ internal sealed partial class StackInterpreter
     // A value-type instance reached through a reference is a boxed copy. It is written back
     // through the reference, otherwise the field change would be lost.
     if (target.IsReference() && instance != null && instance.GetType().IsValueType)
-      StoreThroughReference(target, TypeWrapperFactory.CreateWrapper(instance, (Type) null));
+      StoreThroughReference(target, TypeWrapperFactory.CreateWrapper(instance, null));
   }
 
   private void OnBinaryOperation(TypeBase operand)
@@ -307,7 +307,7 @@ internal sealed partial class StackInterpreter
         result = checked ((byte) (ulong) ((LongHolder) value).GetValue());
         break;
       case ValueKind.Enum:
-        result = checked ((byte) Convert.ToUInt64((object) ((EnumHolder) value).GetRawValue()));
+        result = checked ((byte) Convert.ToUInt64(((EnumHolder) value).GetRawValue()));
         break;
       default:
         throw new InvalidOperationException();
@@ -421,7 +421,7 @@ internal sealed partial class StackInterpreter
       // Throws only when the argument fits neither the parameter type nor, for a by-ref parameter,
       // its element type.
       if (argument != null && !parameterType.IsAssignableFrom(wrapType) && (!parameterType.IsByRef || !parameterType.GetElementType().IsAssignableFrom(wrapType)))
-        throw new ArgumentException(string.Format(ConstantTable.GetString(-64717419), (object) wrapType, (object) parameterType));
+        throw new ArgumentException(string.Format(ConstantTable.GetString(-64717419), wrapType, parameterType));
       result[index] = TypeWrapperFactory.CreateWrapper(argument, wrapType);
     }
     if (!header.IsStatic())
@@ -476,7 +476,7 @@ internal sealed partial class StackInterpreter
         result = checked ((long) (ulong) ((LongHolder) value).GetValue());
         break;
       case ValueKind.Enum:
-        result = checked ((long) Convert.ToUInt64((object) ((EnumHolder) value).GetRawValue()));
+        result = checked ((long) Convert.ToUInt64(((EnumHolder) value).GetRawValue()));
         break;
       default:
         throw new InvalidOperationException();
