@@ -25,7 +25,7 @@ public sealed class AboutForm : Form
 
   private void FillInfo()
   {
-    object[] args = new object[1] { (object) this };
+    object[] args = new object[1] { this };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "g=hRJNK'![", args);
   }
 
@@ -33,9 +33,9 @@ public sealed class AboutForm : Form
   {
     object[] args = new object[3]
     {
-      (object) this,
+      this,
       sender,
-      (object) e
+      e
     };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "lJR\\`NK'![", args);
   }
@@ -44,9 +44,9 @@ public sealed class AboutForm : Form
   {
     object[] args = new object[3]
     {
-      (object) this,
+      this,
       sender,
-      (object) e
+      e
     };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "hW'WWNK'![", args);
   }
@@ -55,9 +55,9 @@ public sealed class AboutForm : Form
   {
     object[] args = new object[3]
     {
-      (object) this,
+      this,
       sender,
-      (object) e
+      e
     };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "&`A\\1NK'![", args);
   }
@@ -69,21 +69,21 @@ public sealed class AboutForm : Form
   {
     object[] args = new object[2]
     {
-      (object) this,
-      (object) disposing
+      this,
+      disposing
     };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "&EAe3NK'![", args);
   }
 
   private void ApplyTexts()
   {
-    object[] args = new object[1] { (object) this };
+    object[] args = new object[1] { this };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "%FC,rNK'![", args);
   }
 
   private void InitializeComponent()
   {
-    object[] args = new object[1] { (object) this };
+    object[] args = new object[1] { this };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "!SEEnNK'![", args);
   }
 }

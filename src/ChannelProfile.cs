@@ -91,7 +91,7 @@ internal sealed class ChannelProfile : IComparable
 
   public string[] GetChannelNames()
   {
-    object[] args = new object[1] { (object) this };
+    object[] args = new object[1] { this };
     return (string[]) ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "_X`YHNK'![", args);
   }
 
@@ -99,8 +99,8 @@ internal sealed class ChannelProfile : IComparable
   {
     object[] args = new object[2]
     {
-      (object) this,
-      (object) rangeName
+      this,
+      rangeName
     };
     return (ChannelRange) ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "i!bR*NK'![", args);
   }
@@ -109,7 +109,7 @@ internal sealed class ChannelProfile : IComparable
   {
     object[] args = new object[2]
     {
-      (object) this,
+      this,
       obj
     };
     return (int) ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), ";\\+hJNK'![", args);
@@ -121,7 +121,7 @@ internal sealed class ChannelProfile : IComparable
   /// </summary>
   private static void SetInitialFlag(ref bool flag)
   {
-    object[] args = new object[1] { (object) flag };
+    object[] args = new object[1] { flag };
     try
     {
       ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "A+tqCNK'![", args);
@@ -143,21 +143,21 @@ internal sealed class ChannelProfile : IComparable
   {
     object[] args = new object[8]
     {
-      (object) this,
-      (object) name,
-      (object) mark,
-      (object) code,
-      (object) channelCount,
-      (object) ranges,
-      (object) metrics,
-      (object) option
+      this,
+      name,
+      mark,
+      code,
+      channelCount,
+      ranges,
+      metrics,
+      option
     };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "p\\'Q,NK'![", args);
   }
 
   private static void SetInitialFlagForSecure(ref bool flag)
   {
-    object[] args = new object[1] { (object) flag };
+    object[] args = new object[1] { flag };
     try
     {
       ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "_sr\\HNK'![", args);
@@ -182,17 +182,17 @@ internal sealed class ChannelProfile : IComparable
   {
     object[] args = new object[11]
     {
-      (object) this,
-      (object) name,
-      (object) mark,
-      (object) code,
-      (object) secureAccess,
-      (object) channelCount,
-      (object) ranges,
-      (object) metrics,
-      (object) option,
-      (object) specialSignal,
-      (object) tryEmptyPassword
+      this,
+      name,
+      mark,
+      code,
+      secureAccess,
+      channelCount,
+      ranges,
+      metrics,
+      option,
+      specialSignal,
+      tryEmptyPassword
     };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "+n:MPNK'![", args);
   }
@@ -202,7 +202,7 @@ internal sealed class ChannelProfile : IComparable
   /// </summary>
   private static void SetInitialFlagForSignal(ref bool flag)
   {
-    object[] args = new object[1] { (object) flag };
+    object[] args = new object[1] { flag };
     try
     {
       ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "7du@tNK'![", args);
@@ -228,18 +228,18 @@ internal sealed class ChannelProfile : IComparable
   {
     object[] args = new object[12]
     {
-      (object) this,
-      (object) name,
-      (object) mark,
-      (object) code,
-      (object) secureAccess,
-      (object) passwordInitAllowed,
-      (object) channelCount,
-      (object) ranges,
-      (object) metrics,
-      (object) option,
-      (object) specialSignal,
-      (object) tryEmptyPassword
+      this,
+      name,
+      mark,
+      code,
+      secureAccess,
+      passwordInitAllowed,
+      channelCount,
+      ranges,
+      metrics,
+      option,
+      specialSignal,
+      tryEmptyPassword
     };
     ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "Re)K!NK'![", args);
   }

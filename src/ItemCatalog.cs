@@ -6,7 +6,7 @@ internal static class ItemCatalog
 
     static ItemCatalog()
     {
-        ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "'+Tt^NK'![", (object[])null);
+        ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "'+Tt^NK'![", null);
     }
 
     internal static List<ChannelProfile> GetCachedItems()
@@ -16,7 +16,7 @@ internal static class ItemCatalog
 
     private static ChannelProfile CreateProfile01()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "M$T'$NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "M$T'$NK'![", null);
     }
 
     private static ChannelProfile CreateCustomProfile01(string first, string second, string third)
@@ -30,27 +30,27 @@ internal static class ItemCatalog
 
     private static ChannelProfile CreateProfile02()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "<sstJNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "<sstJNK'![", null);
     }
 
     private static ChannelProfile CreateProfile03()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "TaHa>NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "TaHa>NK'![", null);
     }
 
     private static ChannelProfile CreateProfile04()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "o*UG;NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "o*UG;NK'![", null);
     }
 
     private static ChannelProfile CreateProfile05()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), ">mcOONK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), ">mcOONK'![", null);
     }
 
     private static ChannelProfile CreateProfile06()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "8Hk'6NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "8Hk'6NK'![", null);
     }
 
     private static ChannelProfile CreateCustomProfile02(string first, string second, string third)
@@ -64,22 +64,22 @@ internal static class ItemCatalog
 
     private static ChannelProfile CreateProfile07()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "*s[acNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "*s[acNK'![", null);
     }
 
     private static ChannelProfile CreateProfile08()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "Ba9TXNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "Ba9TXNK'![", null);
     }
 
     private static ChannelProfile CreateProfile09()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "jp$d*NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "jp$d*NK'![", null);
     }
 
     private static ChannelProfile CreateProfile10()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "7KJI/NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "7KJI/NK'![", null);
     }
 
     private static ChannelProfile CreateCustomProfile03(string first, string second, string third)
@@ -102,17 +102,17 @@ internal static class ItemCatalog
 
     private static ChannelProfile CreateProfile11()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "dK>GhNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "dK>GhNK'![", null);
     }
 
     private static ChannelProfile CreateProfile12()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "3<P5$NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "3<P5$NK'![", null);
     }
 
     private static ChannelProfile CreateProfile13()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "KE@*nNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "KE@*nNK'![", null);
     }
 
     private static ChannelProfile CreateCustomProfile05(string first, string second, string third)
@@ -135,17 +135,17 @@ internal static class ItemCatalog
 
     private static ChannelProfile CreateProfile14()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "dfPJhNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "dfPJhNK'![", null);
     }
 
     private static ChannelProfile CreateProfile15()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "4p$\\(NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "4p$\\(NK'![", null);
     }
 
     private static ChannelProfile CreateProfile16()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "KcQ,5NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "KcQ,5NK'![", null);
     }
 
     private static ChannelProfile CreateCustomProfile07(string first, string second, string third)
@@ -168,27 +168,27 @@ internal static class ItemCatalog
 
     private static ChannelProfile CreateProfile17()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "<#gjXNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "<#gjXNK'![", null);
     }
 
     private static ChannelProfile CreateProfile18()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "UE>GUNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "UE>GUNK'![", null);
     }
 
     private static ChannelProfile CreateProfile19()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "%NgXjNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "%NgXjNK'![", null);
     }
 
     private static ChannelProfile CreateProfile20()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "<?I0\\NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "<?I0\\NK'![", null);
     }
 
     private static ChannelProfile CreateProfile21()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "TH9&QNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "TH9&QNK'![", null);
     }
 
     private static ChannelProfile CreateCustomProfile09(string first, string second, string third)
@@ -202,12 +202,12 @@ internal static class ItemCatalog
 
     private static ChannelProfile CreateProfile22()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "%j$[jNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "%j$[jNK'![", null);
     }
 
     private static ChannelProfile CreateProfile23()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "q\\b?RNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "q\\b?RNK'![", null);
     }
 
     private static ChannelProfile CreateCustomProfile10(string first, string second, string third)
@@ -230,32 +230,32 @@ internal static class ItemCatalog
 
     private static ChannelProfile CreateProfile24()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "()r3nNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "()r3nNK'![", null);
     }
 
     private static ChannelProfile CreateProfile25()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "I2e-+NK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "I2e-+NK'![", null);
     }
 
     private static ChannelProfile CreateProfile26()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "a;U\"uNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "a;U\"uNK'![", null);
     }
 
     private static ChannelProfile CreateProfile27()
     {
-        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "(E/6nNK'![", (object[])null);
+        return (ChannelProfile)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "(E/6nNK'![", null);
     }
 
     public static string[] GetNameList()
     {
-        return (string[])ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "G:/?1NK'![", (object[])null);
+        return (string[])ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "G:/?1NK'![", null);
     }
 
     public static string GetName()
     {
-        return (string)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "L*2G9NK'![", (object[])null);
+        return (string)ResourceLoader.GetInterpreter().Run(ResourceLoader.GetCodeStream(), "L*2G9NK'![", null);
     }
 
     public static bool HasEntry(string key)

@@ -4,27 +4,27 @@ public static class StringHelper
 
 	static StringHelper()
 	{
-		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "U4SDdNK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "U4SDdNK'![", null);
 	}
 
 	public static void Initialize()
 	{
-		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "p4A<cNK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "p4A<cNK'![", null);
 	}
 
 	private static void PrepareState()
 	{
-		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "nsk`$NK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "nsk`$NK'![", null);
 	}
 
 	private static void RefreshState()
 	{
-		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "4.hOoNK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "4.hOoNK'![", null);
 	}
 
 	private static void ReleaseState()
 	{
-		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "5ELndNK'![", (object[])null);
+		ResourceLoader.GetInterpreter().Execute(ResourceLoader.GetCodeStream(), "5ELndNK'![", null);
 	}
 
 	public static string GetText(string text)
