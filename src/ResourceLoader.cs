@@ -3,7 +3,7 @@ using System.IO;
 
 /// <summary>
 /// Hands every interpreted method its interpreter and the program's code resource. That resource
-/// is not part of this source, so GetCodeStream refuses, and each job that runs through it stops
+/// is not part of this source, so GetCodeStream refuses, and each method that runs through it stops
 /// there.
 /// </summary>
 internal static class ResourceLoader

@@ -33,7 +33,7 @@ public class DecoderTests
     }
 
     [Fact]
-    public void AnInterpretedJobStopsWhereTheCodeResourceIsRefused()
+    public void AnInterpretedMethodStopsWhereTheCodeResourceIsRefused()
     {
         NotSupportedException error = Assert.Throws<NotSupportedException>(
             () => new ChannelProfile("name", "mark", "code", 1, null, null, null));
